@@ -1,0 +1,7 @@
+namespace MailSend.Other
+{
+    public class OEM
+    {
+        public string Name;
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using MailSend.Other;
+using MailSend.Other.Type.Setting;
+
+namespace MailSend.AppMain
+{
+    public class TAppMain : Form
+    {
+        public OEM OEM;
+        public UserType LoginUser;
+
+        public void InitFrom()
+        {
+            Text = OEM.Name + " - " + LoginUser.UserName;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MailSend.Other.Type.Setting
+{
+    public class UserType
+    {
+        public string UserName;
+    }
+}
