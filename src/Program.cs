@@ -42,7 +42,7 @@ namespace MailSend.AppStart
                 Main.OEM = O;
                 Main.LoginUser = UserInfo;
                 Main.InitFrom();
-                ((Form)Main).ShowDialog();
+                Main.ShowDialog();
             }
         }
 
