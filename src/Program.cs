@@ -41,7 +41,7 @@ namespace MailSend.AppStart
                 var Main = new TAppMain();
                 Main.OEM = O;
                 Main.LoginUser = UserInfo;
-                Main.InitFrom();
+                Main.InitForm();
                 Main.ShowDialog();
             }
         }

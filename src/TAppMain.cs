@@ -9,7 +9,7 @@ namespace MailSend.AppMain
         public OEM OEM;
         public UserType LoginUser;
 
-        public void InitFrom()
+        public void InitForm()
         {
             Text = OEM.Name + " - " + LoginUser.UserName;
         }

@@ -66,7 +66,7 @@ public class Tests
         };
         Assert.Equal(DialogResult.OK, Login.ShowDialog(ref UserInfo, ref O));
         TAppMain Main = new TAppMain { OEM = O, LoginUser = UserInfo };
-        Main.InitFrom();
+        Main.InitForm();
         Assert.Equal("MailSend - alice", Main.Text);
     }
 }
